@@ -16,15 +16,14 @@ public class Shovelscript : MonoBehaviour
 
     private void OnMouseDown()
     {
-         // The sound plays before the DB check, so it sounds even on taps that check ignores.
-         if (AppController.isSound == true)
+        if(DB.activeInHierarchy == false)
+
+        {
+             if (AppController.isSound == true)
     			{
 				   gameObject.GetComponent<AudioSource>().Play();
     			}
 
-        if(DB.activeInHierarchy == false)
-
-        {
             Hand.SetActive(false);
              Sohvl.GetComponent<Animator>().enabled = true;
              Dust2.SetActive(true);
