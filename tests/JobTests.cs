@@ -42,13 +42,28 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void PlayPlaysTheClickAndLoadsTheFarm()
+    public void PlayLoadsTheFarmOnlyWhenNothingIsUp()
     {
         foreach (var make in new Func<MonoBehaviour>[] { Make<Playbtnscript>, Make<Plybtn2> })
         {
             SceneManager.LoadScene("MainMenu1");
             Run(0);
             var play = make();
+            var ad = Make<check>().gameObject;
+            ad.SetActive(false);
+            var guards = new Action<bool>[]
+            {
+                up => Wired(play, "DB").SetActive(up), up => Wired(play, "RateUs").SetActive(up), ad.SetActive,
+                up => AppController._isDialogue = up, up => AppController._isDialog = up,
+            };
+            foreach (var guard in guards)
+            {
+                guard(true);
+                Tap(play);
+                guard(false);
+                Assert.Equal("MainMenu1", Scene);
+                Assert.False(Playing(play));
+            }
             Tap(play);
             Assert.True(Playing(play));
             Assert.Equal("Seen1", Scene);

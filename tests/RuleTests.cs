@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 // The rules that the jobs rest on.
@@ -76,34 +75,6 @@ public class RuleTests : GameTest
             var loader = make();
             Tap(loader);
             Assert.False(Playing(loader));
-        }
-    }
-
-    [Fact]
-    public void PlayButtonsWaitWhileAnythingIsUp()
-    {
-        foreach (var make in new Func<MonoBehaviour>[] { Make<Playbtnscript>, Make<Plybtn2> })
-        {
-            SceneManager.LoadScene("MainMenu1");
-            Run(0);
-            var play = make();
-            var ad = Make<check>().gameObject;
-            ad.SetActive(false);
-            var guards = new Action<bool>[]
-            {
-                up => Wired(play, "DB").SetActive(up), up => Wired(play, "RateUs").SetActive(up), ad.SetActive,
-                up => AppController._isDialogue = up, up => AppController._isDialog = up,
-            };
-            foreach (var guard in guards)
-            {
-                guard(true);
-                Tap(play);
-                guard(false);
-                Assert.Equal("MainMenu1", Scene);
-                Assert.False(Playing(play));
-            }
-            Tap(play);
-            Assert.Equal("Seen1", Scene);
         }
     }
 
