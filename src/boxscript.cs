@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class boxscript : MonoBehaviour
 {
-    int x;
+    int eventPlays;
     
     public GameObject strs;
     public GameObject Entr5;
@@ -10,20 +10,20 @@ public class boxscript : MonoBehaviour
   public GameObject PackingDB;
     void EventPlay()
     {
-        // x counts EventPlay calls: calls 1 and 2 reopen PackingDB, call 3 shows stars and moves
-        // to Entr6 after three seconds, and later calls change nothing.
-        x++;
-        Debug.Log(x);
+        // eventPlays counts EventPlay calls: calls 1 and 2 reopen PackingDB, call 3 shows stars and
+        // moves to Entr6 after three seconds, and later calls change nothing.
+        eventPlays++;
+        Debug.Log(eventPlays);
         gameObject.GetComponent<Animator>().enabled=false;
-        if(x==1)
+        if(eventPlays==1)
         {
          PackingDB.SetActive(true);
         }
-        else if(x==2)
+        else if(eventPlays==2)
         {
             PackingDB.SetActive(true);
         }
-        else if(x== 3)
+        else if(eventPlays== 3)
         {
             strs.SetActive(true);
             PackingDB.SetActive(false);
