@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// One test a job of the game, as shared/DESIGN.md lists them; times are from the tap or event.
+// One test for each of the game's jobs; times are from the tap or event.
 public class JobTests : GameTest
 {
     [Fact]
